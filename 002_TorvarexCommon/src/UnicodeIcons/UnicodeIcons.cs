@@ -325,7 +325,7 @@ namespace Torvarex.Common.UnicodeIcons
 				"  ____ ",
 				" / ___|",
 				"{ {__  ",
-				" \\__ \\",
+				" \\__ \\ ",
 				" ___} }",
 				"|____/ "
 			};
@@ -373,7 +373,7 @@ namespace Torvarex.Common.UnicodeIcons
 			X = new string[]
 			{
 				" _    _ ",
-				"\\ \\  / |",
+				"\\ \\  / /",
 				" \\ \\/ / ",
 				"  >  <  ",
 				" / /\\ \\ ",
@@ -474,6 +474,27 @@ namespace Torvarex.Common.UnicodeIcons
 		internal static readonly string[] Z;
 		
 		internal static readonly string[] SPACE;
+
+		/// <summary>
+		/// draw a text in the letter icons, side by side
+		/// lower case is drawn as upper case, anything but a letter as a space
+		/// </summary>
+		/// <param name="text">the text to draw</param>
+		/// <returns>the rows of the letters, joined by newlines</returns>
+		public static string Banner(string text)
+		{
+			if (NotActivated) nag();
+
+			string[][] letters = {A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z};
+			string[] rows = new string[SPACE.Length];
+			foreach (char character in text.ToUpperInvariant())
+			{
+				string[] icon = SPACE;
+				if (character >= 'A' && character <= 'Z') icon = letters[character - 'A'];
+				for (int i = 0; i < rows.Length; i++) rows[i] += icon[i];
+			}
+			return String.Join("\n", rows);
+		}
 		#endregion
 
 		#region Progress indicator
@@ -1280,6 +1301,35 @@ namespace Torvarex.Common.UnicodeIcons
 		}
 		#endregion
 
+		#region Thought bubbles
+
+		/// <summary>
+		/// outline a title and the lines of a message
+		/// </summary>
+		/// <param name="title">the bubble's first line</param>
+		/// <param name="message">the lines below the title</param>
+		/// <returns>the bubble</returns>
+		public static string ThoughtBubble(string title, string message)
+		{
+			if (NotActivated) nag();
+
+			// process newlines
+			string[] lines = (title + NEWLINE + message).Split(NEWLINE);
+
+			// find longest line in message
+			int biggest = 0;
+			foreach (string text in lines) biggest = Math.Max(biggest, text.Length);
+
+			// the top and bottom of the outline
+			string edge = "·- " + new string('-', biggest) + " -·";
+
+			// build lines inside bubble
+			string bubble = edge + NEWLINE;
+			foreach (string text in lines) bubble += "|  " + text.PadRight(biggest) + "  |" + NEWLINE;
+			return bubble + edge;
+		}
+		#endregion
+
 		#region Working indication
 
 		// working indicator
@@ -1332,11 +1382,12 @@ namespace Torvarex.Common.UnicodeIcons
 			/// <summary>
 			/// get the next defined frame 
 			/// </summary>
-			/// <returns>the next frame specified</returns>
+			/// <returns>the next frame specified, after an eraser for each character of the one before</returns>
 			public string nextFrame()
 			{
 				if (step > frames.Length - 1) step = 0;
-				return ERASER + frames[step++];
+				// every frame of the set is of one width
+				return new string(ERASER_CHARACTER, frames[step].Length) + frames[step++];
 			}
 		}
 		#endregion
