@@ -1,8 +1,9 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Microsoft.Win32;
-using Calrizo.Common.UnicodeIcons;
+using Torvarex.Common.UnicodeIcons;
 
 
 namespace Calrizo.Cabrillo {
@@ -88,20 +89,24 @@ namespace Calrizo.Cabrillo {
     /// </summary>
     private static void countFiles(DirectoryInfo thisDI) {
       Console.Out.Write(thisWorkingIndicator.nextFrame());
-      // count all files & directories at this level, examine each directory
-      FileSystemInfo[] fileSystemEntries = thisDI.GetFileSystemInfos();
-      // Every entry at this level is added before any recursion, so the total includes these
-      // entries even if the walk below them stops early.
-      file_count += fileSystemEntries.Length;
+      // An exception here, such as a directory that cannot be read, is swallowed, which ends the
+      // walk of this directory but keeps the count gathered so far.
       try {
-        // An exception anywhere in this loop is swallowed, which ends the walk of this level but
-        // keeps the count gathered so far.
+        // count all files & directories at this level, examine each directory
+        FileSystemInfo[] fileSystemEntries = thisDI.GetFileSystemInfos();
+        // Every entry at this level is added before any recursion, so the total includes these
+        // entries even if the walk below them stops early.
+        file_count += fileSystemEntries.Length;
         foreach (FileSystemInfo fileSystemEntry in fileSystemEntries) {
-          DirectoryInfo subDI = (DirectoryInfo) fileSystemEntry;
-          countFiles(subDI);
+          if (fileSystemEntry is DirectoryInfo) countFiles((DirectoryInfo) fileSystemEntry);
         } // foreach
 
       } catch { }
+    }
+
+    // Ends the line of the spinner or progress bar written before it, then prints the status.
+    private static void printStatus(String status) {
+      Console.Out.WriteLine("\n" + BulletLine('·', 3, status));
     }
 
     private static void debut() {
@@ -118,7 +123,7 @@ namespace Calrizo.Cabrillo {
       usagestring +=
                   "\n<Root of Subtree>\tThe directory where you want Cabrillo to begin mapping.\n"+
                   "[Output Filename]\t(Optional) File to create. Default=" + DEFAULTOUTPUTFILE +"\n";
-      usagestring += Divider(DividerTypes.Double) + '\n';
+      usagestring += Divider(DividerTypes.DOUBLE) + '\n';
       usagestring +=
                   "-numbers\tUse a numbered list (HTML ordered list).\n"+
                   "-bullets\tUse a bulleted list (HTML unordered list).\n"+
@@ -329,7 +334,7 @@ namespace Calrizo.Cabrillo {
 		public static void explore(String subtree_root) {
 
       if (tracking_progress) // Display progress indicator
-        Console.Out.Write(ProgressIndicator(PROGRESS_INDICATOR_SIZE,(double) file_index++/ file_count));
+        Console.Out.Write(ProgressIndicator(PROGRESS_INDICATOR_SIZE,(double) file_index/ file_count));
       else //Just displaying a spinner
         Console.Out.Write(thisWorkingIndicator.nextFrame());
 
@@ -356,8 +361,8 @@ namespace Calrizo.Cabrillo {
           if (sorting) bubbleSort(directorystring,directorystring.Length);
           // Write out a directory entry
           if (relative_map) { // Add the sub-directory name
-            // Leave the 'file://' off, very very important
-            thisHREF = subtree_root.Substring(root_directory_relative);
+            // Leave the 'file://' off, very very important. The root's own link is left empty.
+            thisHREF = subtree_root.Substring(Math.Min(root_directory_relative, subtree_root.Length));
           } else {
             // Absolute links need the file scheme for a browser to open a local path. Relative
             // links leave it off.
@@ -394,6 +399,8 @@ namespace Calrizo.Cabrillo {
             if (!(omit_invisible_files && 
               ((new FileInfo(directorystring[i])).Attributes & FileAttributes.Hidden) 
               == FileAttributes.Hidden)) {
+              // One count for each entry that is mapped, as countFiles counts them
+              file_index++;
               explore(newdirectorystring);
             }
             indent_count--;
@@ -455,10 +462,54 @@ namespace Calrizo.Cabrillo {
 		private static string reg_key = "SOFTWARE\\Calrizo\\Cabrillo";
 		private static string reg_value = "CONFIG";
 
+    /// <summary>
+    /// Opens the window with the choices kept from its last Start Mapping (its own defaults the
+    /// first time). Once Start Mapping closes it, each choice sets what its switch sets and the
+    /// choices are kept for the next time.
+    /// </summary>
+    /// <returns> false if the window was closed without Start Mapping.</returns>
+    private static bool showGUI() {
+      GUI gui = new GUI();
+      RegistryKey key = Registry.CurrentUser.OpenSubKey(reg_key);
+      string[] config = (key == null) ? null : key.GetValue(reg_value) as string[];
+      if (config != null) {
+        gui.textBox_rootDirectory.Text = config[0];
+        gui.textBox_outputFilename.Text = config[1];
+        (bool.Parse(config[2]) ? gui.radioButton_mapType_Numbers : gui.radioButton_mapType_Bullets).Checked = true;
+        (bool.Parse(config[3]) ? gui.radioButton_html_Relative : gui.radioButton_html_Absolute).Checked = true;
+        (bool.Parse(config[4]) ? gui.radioButton_omitInvisible : gui.radiobutton_mapInvisible).Checked = true;
+        (!bool.Parse(config[5]) ? gui.radioButton_directoriesOnly : bool.Parse(config[6]) ?
+          gui.radioButton_FilesDirectories_Bold : gui.radioButton_filesDirectories_Normal).Checked = true;
+        (bool.Parse(config[7]) ? gui.radioButton_sort : gui.radioButton_nosort).Checked = true;
+        gui.checkBox_addBaseTag.Checked = bool.Parse(config[8]);
+        gui.checkBox_trackProgress.Checked = bool.Parse(config[9]);
+      }
+      gui.ShowDialog();
+      if (!start_mapping_clicked) return false;
+
+      root_directory = gui.textBox_rootDirectory.Text;
+      output_filename = gui.textBox_outputFilename.Text;
+      use_numbers = gui.radioButton_mapType_Numbers.Checked;
+      relative_map = gui.radioButton_html_Relative.Checked;
+      omit_invisible_files = gui.radioButton_omitInvisible.Checked;
+      list_files = !gui.radioButton_directoriesOnly.Checked;
+      boldface_dirs = gui.radioButton_FilesDirectories_Bold.Checked;
+      sorting = gui.radioButton_sort.Checked;
+      adding_base_tag = gui.checkBox_addBaseTag.Checked;
+      tracking_progress = gui.checkBox_trackProgress.Checked;
+      using (key = Registry.CurrentUser.CreateSubKey(reg_key)) {
+        key.SetValue(reg_value, new string[] { root_directory, output_filename, use_numbers.ToString(),
+          relative_map.ToString(), omit_invisible_files.ToString(), list_files.ToString(), boldface_dirs.ToString(),
+          sorting.ToString(), adding_base_tag.ToString(), tracking_progress.ToString() });
+      }
+      return true;
+    }
+
     #endregion GUI
 
     #region main()
 
+    [STAThread]
     public static void Main(String[] args) {
 			
 			if (!REGISTERED) {
@@ -483,6 +534,13 @@ namespace Calrizo.Cabrillo {
         printUsage();
 				return;
 			} // Error
+
+			// Without -console the window takes the choices; closing it without Start Mapping ends the run.
+			if (using_gui && !showGUI()) return;
+			// Relative links leave off the full root and the separator after it, whichever way the
+			// root was given.
+			root_directory = Path.GetFullPath(Path.Combine(root_directory, "."));
+			root_directory_relative = root_directory.TrimEnd(Path.DirectorySeparatorChar).Length + 1;
 
       Console.Out.WriteLine(ThoughtBubble("Reality Check", realityCheck())+"\nPress Enter to proceed");
 			// require_enter is false and nothing in this class sets it, so the prompt above does
@@ -523,8 +581,7 @@ namespace Calrizo.Cabrillo {
 				// cleanUp runs after both success and caught failure, so the closing tags are
 				// always written once initialize has succeeded.
 				Cabrillo.cleanUp();
-        // file_index only advances while progress tracking is on, so this comparison reflects the
-        // mapped total only in that mode.
+        // Entries skipped as invisible or not reached leave file_index below file_count.
         if (file_index != file_count ) {
           printStatus("Complete.");
           Console.Out.WriteLine(
@@ -532,7 +589,7 @@ namespace Calrizo.Cabrillo {
               "TAKE CAUTION :  Only "+file_index+" files and directories have been mapped out of the "+file_count+
               " possible files.\nCabrillo cannot reach some files and directories; Review the above listing for problems.")
             );
-        } else Console.Out.WriteLine(ThoughtBubble("Complete","" + output_filename + " written"), 50);
+        } else Console.Out.WriteLine("\n" + ThoughtBubble("Complete","" + output_filename + " written"), 50);
 
       }
 			return;

@@ -575,6 +575,8 @@ namespace Calrizo.Cabrillo
 					// The form does no mapping itself. It records the choice in this static flag
 					// and closes.
 					Cabrillo.start_mapping_clicked = true;
+					// Mono ignores Close on a disabled form
+					this.Enabled = true;
 					this.Close();
 				}
 
