@@ -54,6 +54,15 @@ namespace CabrilloTests
         }
 
         [Fact]
+        public void AnEmptyRootIsMappedAlone()
+        {
+            Site site = new Site();
+            Directory.CreateDirectory(site.In("empty"));
+            Assert.Contains("<li><a href=\"\">empty</a>", site.Map("out.html", "empty", "out.html", "-console"));
+            Assert.Contains("|  out.html written  |", site.Output);
+        }
+
+        [Fact]
         public void TheRootMapsTheSameHoweverItIsGiven()
         {
             Site site = new Site();

@@ -23,7 +23,8 @@ namespace CabrilloTests
 
         public string In(string name) => Path.Combine(Folder, name);
 
-        // Runs Cabrillo.exe in the folder above the root, then returns the map it wrote (or null).
+        // Runs Cabrillo.exe in the folder above the root (for a minute at most), then returns the
+        // map it wrote (or null).
         public string Map(string output, params string[] args)
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Cabrillo.exe");
@@ -37,10 +38,11 @@ namespace CabrilloTests
             };
             using (Process process = Process.Start(start))
             {
+                var printed = process.StandardOutput.ReadToEndAsync();
                 var error = process.StandardError.ReadToEndAsync();
-                Output = process.StandardOutput.ReadToEnd();
+                if (!process.WaitForExit(60000)) process.Kill();
+                Output = printed.Result;
                 Error = error.Result;
-                process.WaitForExit();
             }
             string file = In(output);
             return File.Exists(file) ? File.ReadAllText(file) : null;

@@ -526,7 +526,7 @@ namespace Torvarex.Common.UnicodeIcons
 			}
 
 			// normalize the progress
-			if (progress < 0) progress = 0;
+			if (progress < 0 || Double.IsNaN(progress)) progress = 0;
 			if (progress > 1) progress = 1;
 
 			// calculate the unchange region based on the progress
