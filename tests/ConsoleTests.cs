@@ -41,16 +41,26 @@ namespace CabrilloTests
         }
 
         [Fact]
-        public void AnInvisibleEntryIsOmittedWithTheCautionUnlessMapped()
+        public void AnInvisibleEntryIsOmittedWithoutTheCautionUnlessMapped()
         {
             Site site = new Site();
-            File.WriteAllText(Path.Combine(site.Root, "docs", ".secret"), "s");
+            Directory.CreateDirectory(Path.Combine(site.Root, "docs", ".secret"));
+            File.WriteAllText(Path.Combine(site.Root, "docs", ".secret", "s.html"), "s");
 
             Assert.DoesNotContain(".secret", site.Map("out.html", "site", "out.html", "-console"));
-            Assert.Contains("Only 5 files and directories have been mapped out of the 6", site.Output);
-
-            Assert.Contains("href=\"docs/.secret\"", site.Map("all.html", "site", "all.html", "-console", "-maphidden"));
             Assert.DoesNotContain(Caution, site.Output);
+
+            Assert.Contains("href=\"docs/.secret/s.html\"", site.Map("all.html", "site", "all.html", "-console", "-maphidden"));
+            Assert.DoesNotContain(Caution, site.Output);
+        }
+
+        [Fact]
+        public void ARootThatDoesNotExistStopsBeforeAnyMap()
+        {
+            Site site = new Site();
+            Assert.Null(site.Map("out.html", "missing", "out.html", "-console", "-absolute"));
+            Assert.Contains("STOP", site.Output);
+            Assert.DoesNotContain("written", site.Output);
         }
 
         [Fact]

@@ -100,6 +100,22 @@ namespace CabrilloTests
         }
 
         [Fact]
+        public void BrowsingForTheOutputFromAnEmptyNameLeavesTheWindowEnabled()
+        {
+            string dialog = null;
+            bool enabled = false;
+            Assert.False(RunWindow(
+                gui => {
+                    gui.textBox_outputFilename.Text = "";
+                    gui.button_browseForOutputFilename.PerformClick();
+                },
+                gui => { Form box = MessageBoxOpen(); dialog = box == null ? "none" : box.GetType().Name; if (box != null) box.Close(); },
+                gui => { enabled = gui.Enabled; gui.Enabled = true; gui.Close(); }));
+            Assert.Equal("DialogForm", dialog);
+            Assert.True(enabled);
+        }
+
+        [Fact]
         public void TheAboutPagesLieBesideCabrillo()
         {
             Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "about_cabrillo.html")));

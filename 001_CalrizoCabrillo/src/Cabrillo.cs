@@ -98,7 +98,9 @@ namespace Calrizo.Cabrillo {
         // entries even if the walk below them stops early.
         file_count += fileSystemEntries.Length;
         foreach (FileSystemInfo fileSystemEntry in fileSystemEntries) {
-          if (fileSystemEntry is DirectoryInfo) countFiles((DirectoryInfo) fileSystemEntry);
+          // explore leaves out an invisible entry, and all below it, when told to omit them
+          if (omit_invisible_files && (fileSystemEntry.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden) file_count--;
+          else if (fileSystemEntry is DirectoryInfo) countFiles((DirectoryInfo) fileSystemEntry);
         } // foreach
 
       } catch { }
@@ -555,6 +557,11 @@ namespace Calrizo.Cabrillo {
 			// value for file_index.
 			Console.Out.WriteLine(BulletLine("Overestimating File Count"));
 			DirectoryInfo thisDI = new DirectoryInfo(root_directory);
+			// explore assumes that the root is a directory
+			if (!thisDI.Exists) {
+				Console.Out.WriteLine(StopSign("The root directory to begin mapping from is either illegal or inaccessible:\n" + root_directory));
+				return;
+			}
 			// This count must finish before explore starts, because explore divides by file_count.
 			Cabrillo.countFiles(thisDI);
 			printStatus("Complete.");
@@ -581,7 +588,7 @@ namespace Calrizo.Cabrillo {
 				// cleanUp runs after both success and caught failure, so the closing tags are
 				// always written once initialize has succeeded.
 				Cabrillo.cleanUp();
-        // Entries skipped as invisible or not reached leave file_index below file_count.
+        // Entries that could not be reached leave file_index below file_count.
         if (file_index != file_count ) {
           printStatus("Complete.");
           Console.Out.WriteLine(

@@ -518,7 +518,14 @@ namespace Calrizo.Cabrillo
 			if(!(initialDir.EndsWith("\\")))
 			{
 				//call it a directory, not a filename
-				initialDir = Path.GetDirectoryName(initialDir);
+				try
+				{
+					initialDir = Path.GetDirectoryName(initialDir);
+				}
+				catch //an empty or illegal path names no directory; the dialog opens at its own
+				{
+					initialDir = "";
+				}
 			}
 
 			this.saveFileDialog_outputFilename.InitialDirectory = initialDir;
