@@ -42,6 +42,22 @@ namespace CabrilloTests
         }
 
         [Fact]
+        public void ANumberedOutlineNumbersEachListFromOne()
+        {
+            UnicodeIcons.Outliner outline = new UnicodeIcons.Outliner(UnicodeIcons.Outliner.NUMBERS);
+            Assert.Equal("   1. a", outline.AddLine("a"));
+            outline.Indent();
+            outline.Indent();
+            Assert.Equal("             1. deep", outline.AddLine("deep"));
+            outline.Back();
+            Assert.Equal("        1. sub", outline.AddLine("sub"));
+            outline.Back();
+            Assert.Equal("   2. b", outline.AddLine("b"));
+            outline.Indent();
+            Assert.Equal("        1. sub", outline.AddLine("sub"));
+        }
+
+        [Fact]
         public void EachSpinnerFrameTakesThePlaceOfTheOneBefore()
         {
             UnicodeIcons.WorkingIndicator spinner = new UnicodeIcons.WorkingIndicator();

@@ -541,7 +541,8 @@ namespace Torvarex.Common.UnicodeIcons
 			string progressBar = "";
 			progressBar += "[";
 			for (int i = 0; i < filledPortion; i++) progressBar += FILLED_CHARACTER;
-			progressBar += SEPARATOR_CHARACTER;
+			// the separator is the last changed character, so no progress has none
+			if (coloredPortion > 0) progressBar += SEPARATOR_CHARACTER;
 			for (int i = 0; i < remainingPortion; i++) progressBar += EMPTY_CHARACTER;
 			progressBar += "] " + System.Math.Round(progress*100) + "%";
 
@@ -1295,7 +1296,7 @@ namespace Torvarex.Common.UnicodeIcons
 			// get the message into shape
 			string subMessage = WrapperBox(JustifiedString(70, message));
 			// compute properly sized title with border
-			string subTitle = new string(' ', (LAST_SIZE-title.Length)/2);
+			string subTitle = new string(' ', Math.Max(0, (LAST_SIZE-title.Length)/2));
 			// return the announcement message
 			return WrapperBox(2, subTitle + title + subTitle + '\n' + subMessage);
 		}
@@ -1434,9 +1435,13 @@ namespace Torvarex.Common.UnicodeIcons
 						bullet =  ((int)outlineNumbers[indent]).ToString()  + '.';
 						bullet = bullet.PadLeft(5,' ');
 						outlineNumbers[indent] = ((int)outlineNumbers[indent]) +1;
+						// a line at this level ends the lists below it, so they number from 1 again
+						outlineNumbers.RemoveRange(indent + 1, outlineNumbers.Count - indent - 1);
 					}
 					catch
 					{
+						// a level that was indented past without a line starts at 1 too
+						while (outlineNumbers.Count < indent) outlineNumbers.Add(1);
 						outlineNumbers.Insert(indent, 2);
 						bullet = "   1.";
 					}
