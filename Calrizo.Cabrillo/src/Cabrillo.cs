@@ -263,7 +263,7 @@ namespace Calrizo.Cabrillo {
 				// step fails.
 				output_file.Write(out_string);
 				output_file.Flush();
-			} catch (System.IO.IOException ioe) {
+			} catch (System.IO.IOException) {
 				Console.Out.WriteLine("Can't write to output file.");
 			}
 		}
@@ -345,8 +345,8 @@ namespace Calrizo.Cabrillo {
           FileInfo subtree_root_directory = new FileInfo(subtree_root);
           String[] directorystring;
           try {
-            // The entries come back as full paths, which this method later reduces to leaf names
-            // and passes into the recursive calls.
+            // The entries come back as full paths, which this method passes into the recursive
+            // calls.
             directorystring = Directory.GetFileSystemEntries(subtree_root_directory.FullName);
           } catch ( System.Exception e ) {
             // If listing fails, these three message strings take the place of the entries. They
@@ -381,17 +381,6 @@ namespace Calrizo.Cabrillo {
           // Process the directory's child members (sub-directories, files)
           openList();
           for (int i = 0; i < directorystring.Length; i++) {
-            // Throw out the heirarchy and just keep the LEAF
-            // name of the file or subdirectory.
-            String thisChildName = directorystring[i];
-            // When there is no backslash, LastIndexOf returns -1, so the +1 makes Substring(0)
-            // keep the whole string.
-            int lastSlash = thisChildName.LastIndexOf("\\")+ 1; 
-            thisChildName = thisChildName.Substring(lastSlash);
-
-            // Attach whatever name came before the last backslash
-            // to the directorystring and recurse again.
-            String newdirectorystring = directorystring[i];
             // The increment and decrement surround every child, including skipped hidden ones, so
             // indent_count always returns to its earlier value.
             indent_count++;
@@ -403,7 +392,7 @@ namespace Calrizo.Cabrillo {
               == FileAttributes.Hidden)) {
               // One count for each entry that is mapped, as countFiles counts them
               file_index++;
-              explore(newdirectorystring);
+              explore(directorystring[i]);
             }
             indent_count--;
           }		// for each piece of the directorystring	
@@ -444,7 +433,7 @@ namespace Calrizo.Cabrillo {
 				output_file.Write(ENDSTRING);
 				output_file.Flush();
 				output_file.Close();
-			} catch (System.IO.IOException ioe) {
+			} catch (System.IO.IOException) {
 				Console.Out.WriteLine("Can't write to output file during cleanup.");
 			}
 		}
@@ -571,7 +560,7 @@ namespace Calrizo.Cabrillo {
 
         try {
           Cabrillo.explore(root_directory);
-        } catch (System.StackOverflowException soe) {
+        } catch (System.StackOverflowException) {
           printStatus("Couldn't map the subtree");
           Console.Out.WriteLine(
             StopSign("No file system error detected. "+
