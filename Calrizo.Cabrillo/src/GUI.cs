@@ -217,7 +217,7 @@ namespace Calrizo.Cabrillo
 			this.radioButton_sort.Size = new System.Drawing.Size(168, 24);
 			this.radioButton_sort.TabIndex = 220;
 			this.radioButton_sort.TabStop = true;
-			this.radioButton_sort.Text = "Sort Directories \x0026\x0026 Files";
+			this.radioButton_sort.Text = "Sort Directories && Files";
 			// 
 			// radioButton_nosort
 			// 
@@ -280,7 +280,7 @@ namespace Calrizo.Cabrillo
 			this.radioButton_FilesDirectories_Bold.Size = new System.Drawing.Size(208, 24);
 			this.radioButton_FilesDirectories_Bold.TabIndex = 190;
 			this.radioButton_FilesDirectories_Bold.TabStop = true;
-			this.radioButton_FilesDirectories_Bold.Text = "Files \x0026\x0026 Boldfaced Directories";
+			this.radioButton_FilesDirectories_Bold.Text = "Files && Boldfaced Directories";
 			// 
 			// radioButton_filesDirectories_Normal
 			// 
@@ -288,7 +288,7 @@ namespace Calrizo.Cabrillo
 			this.radioButton_filesDirectories_Normal.Name = "radioButton_filesDirectories_Normal";
 			this.radioButton_filesDirectories_Normal.Size = new System.Drawing.Size(232, 24);
 			this.radioButton_filesDirectories_Normal.TabIndex = 180;
-			this.radioButton_filesDirectories_Normal.Text = "Files \x0026\x0026 Directories (Neither Bold)";
+			this.radioButton_filesDirectories_Normal.Text = "Files && Directories (Neither Bold)";
 			// 
 			// radioButton_directoriesOnly
 			// 
