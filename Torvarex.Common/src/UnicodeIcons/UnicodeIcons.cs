@@ -569,7 +569,7 @@ namespace Torvarex.Common.UnicodeIcons
 		/// <returns>progress indicator string</returns>
 		public static string ProgressIndicator(int percentage)
 		{
-			return ProgressIndicator(((double)percentage)*(.01));
+			return ProgressIndicator(percentage*.01);
 		}
 		#endregion
 		#endregion
@@ -675,7 +675,7 @@ namespace Torvarex.Common.UnicodeIcons
 
 		#region Wordboxes and related boxes
 
-		#region Character Box methods
+		#region Word box methods
 		/// <summary>
 		/// build an box around the characters
 		/// </summary>
