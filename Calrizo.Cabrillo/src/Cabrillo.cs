@@ -99,11 +99,16 @@ namespace Calrizo.Cabrillo {
         file_count += fileSystemEntries.Length;
         foreach (FileSystemInfo fileSystemEntry in fileSystemEntries) {
           // explore leaves out an invisible entry, and all below it, when told to omit them
-          if (omit_invisible_files && (fileSystemEntry.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden) file_count--;
+          if (omitted(fileSystemEntry)) file_count--;
           else if (fileSystemEntry is DirectoryInfo) countFiles((DirectoryInfo) fileSystemEntry);
         } // foreach
 
       } catch { }
+    }
+
+    // True for an invisible entry when invisible entries are to be left out of the map.
+    private static bool omitted(FileSystemInfo entry) {
+      return omit_invisible_files && (entry.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden;
     }
 
     // Ends the line of the spinner or progress bar written before it, then prints the status.
@@ -387,9 +392,7 @@ namespace Calrizo.Cabrillo {
             // I'm trying to avoid mapping invisible files and directories
             // because it's a lot tougher when a file is marked invisible
             // but is actually within a visible directory, like c:\windows
-            if (!(omit_invisible_files && 
-              ((new FileInfo(directorystring[i])).Attributes & FileAttributes.Hidden) 
-              == FileAttributes.Hidden)) {
+            if (!omitted(new FileInfo(directorystring[i]))) {
               // One count for each entry that is mapped, as countFiles counts them
               file_index++;
               explore(directorystring[i]);
